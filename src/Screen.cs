@@ -1,0 +1,131 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Builds a quad covering the camera view that shows CanvasTexture. TakeScreen replaces that
+/// texture with a capture of the last rendered frame.
+/// </summary>
+[Serializable]
+public class Screen : MonoBehaviour
+{
+	private int count;
+
+	private Texture2D texture;
+
+	private GameObject test;
+
+	private Mesh mesh;
+
+	private Vector3 aa;
+
+	private Vector3 ab;
+
+	private Vector3 ac;
+
+	private Vector3 ad;
+
+	private GameObject player;
+
+	public virtual void Awake()
+	{
+		base.gameObject.AddComponent("MeshFilter");
+		base.gameObject.AddComponent("MeshRenderer");
+		base.gameObject.transform.position = Camera.mainCamera.transform.position;
+		Vector3 position = base.gameObject.transform.position;
+		// The quad takes the camera's x and y but a fixed depth of 1.25.
+		position.z = 1.25f;
+		base.gameObject.transform.position = position;
+		Mesh mesh;
+		this.mesh = (mesh = ((MeshFilter)base.GetComponent(typeof(MeshFilter))).mesh);
+		mesh.Clear();
+		float width = (float)Camera.mainCamera.pixelWidth;
+		float height = (float)Camera.mainCamera.pixelHeight;
+		Vector3 a = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)checked(Camera.mainCamera.pixelWidth - 1), (float)checked(Camera.mainCamera.pixelHeight - 1), 0f) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f)));
+		float stepX = a.x / width;
+		float stepY = a.y / height;
+		stepX *= 1f;
+		stepY *= 1f;
+		// Each corner is pushed one step outward so the quad overlaps the screen edges rather than
+		// stopping on them.
+		this.aa = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
+		this.aa.x = this.aa.x - stepX;
+		this.aa.y = this.aa.y - stepY;
+		this.ab = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)Camera.mainCamera.pixelWidth, 0f, 0f));
+		this.ab.x = this.ab.x + stepX;
+		this.ab.y = this.ab.y - stepY;
+		this.ac = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, (float)Camera.mainCamera.pixelHeight, 0f));
+		this.ac.x = this.ac.x - stepX;
+		this.ac.y = this.ac.y + stepY;
+		this.ad = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)Camera.mainCamera.pixelWidth, (float)Camera.mainCamera.pixelHeight, 0f));
+		this.ad.x = this.ad.x + stepX;
+		this.ad.y = this.ad.y + stepY;
+		// The vertex order is bottom-right, bottom-left, top-left, top-right. The uv entries
+		// follow the same order.
+		mesh.vertices = new Vector3[]
+		{
+			this.ab,
+			this.aa,
+			this.ac,
+			this.ad
+		};
+		mesh.uv = new Vector2[]
+		{
+			new Vector2(1f, 0f),
+			new Vector2(0f, 0f),
+			new Vector2(0f, 1f),
+			new Vector2(1f, 1f)
+		};
+		// The two triangles share edge 0-2. Their winding decides which side survives back-face
+		// culling, so reordering indices can hide the quad.
+		mesh.triangles = new int[]
+		{
+			0,
+			1,
+			2,
+			0,
+			2,
+			3
+		};
+		mesh.RecalculateNormals();
+		mesh.RecalculateBounds();
+		mesh.Optimize();
+		// Shifts the whole quad by one step left and up after its vertices are fixed.
+		position = base.gameObject.transform.position;
+		position.x = base.gameObject.transform.position.x - stepX;
+		base.gameObject.transform.position = position;
+		position = base.gameObject.transform.position;
+		position.y = base.gameObject.transform.position.y + stepY;
+		base.gameObject.transform.position = position;
+		base.gameObject.renderer.material.mainTexture = (Texture)Resources.Load("CanvasTexture");
+		this.player = GameObject.FindGameObjectWithTag("Player");
+	}
+
+	public virtual void TakeScreen()
+	{
+		base.StartCoroutine(this.ScreenshotEncode());
+	}
+
+	public virtual IEnumerator ScreenshotEncode()
+	{
+		// Waiting for the end of the frame lets ReadPixels read a fully rendered frame instead of
+		// a partial one.
+		yield return new WaitForEndOfFrame();
+		float width = (float)Camera.mainCamera.pixelWidth;
+		float height = (float)Camera.mainCamera.pixelHeight;
+		// A new texture is allocated on every call.
+		this.texture = new Texture2D(checked((int)width), checked((int)height), TextureFormat.ARGB32, false);
+		this.texture.ReadPixels(new Rect(0f, 0f, width - 1f, height - 1f), 0, 0);
+		this.texture.anisoLevel = 9;
+		this.texture.filterMode = FilterMode.Point;
+		this.texture.wrapMode = TextureWrapMode.Clamp;
+		base.gameObject.renderer.material.mainTexture = this.texture;
+		// Apply uploads the pixels read above. It must run in the same call for the capture to
+		// appear.
+		this.texture.Apply();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

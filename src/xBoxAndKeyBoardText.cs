@@ -1,0 +1,106 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class xBoxAndKeyBoardText : MonoBehaviour
+{
+	public AudioClip sound;
+
+	public int paintBlobSpeed;
+
+	public float paintBlobHeight;
+
+	public GameObject splatBlob;
+
+	public GameObject xBoxAndKeyBoardCubeText;
+
+	public GameObject xBoxControls;
+
+	public GameObject keyBoardControls;
+
+	public GameObject keyBoardControlsIns;
+
+	public GameObject xBoxControlsIns;
+
+	private object amtToMove;
+
+	private object amtHeight;
+
+	private Color paintColor;
+
+	private Color subColor;
+
+	public static int moveIcon;
+
+	public virtual void Awake()
+	{
+		((Component)this).renderer.material.color = new Color(1, 1, 1);
+	}
+
+	public virtual void Update()
+	{
+		// Offsets are per-frame amounts; createExplosion reads whatever the last Update stored, so
+		// calling it before any Update leaves them null.
+		amtHeight = paintBlobHeight * Time.deltaTime;
+		amtToMove = paintBlobSpeed * Time.deltaTime;
+		// Both menu items are checked only while the icon is on the header row, so the header and
+		// the two control rows must share one y for either swap to happen.
+		if (MoveInstructionIconScript.playerIconPos.y == xBoxAndKeyBoardCubeText.transform.position.y + MoveInstructionIconScript.menuIconOffsetY)
+		{
+			if (MoveInstructionIconScript.playerIconPos.y == xBoxControls.transform.position.y + MoveInstructionIconScript.menuIconOffsetY)
+			{
+				// The selected help text gets the smaller z and the other the larger; the two z
+				// values are swapped between branches.
+				float z = 40.02352f;
+				Vector3 position = xBoxControlsIns.transform.position;
+				position.z = z;
+				xBoxControlsIns.transform.position = position;
+				float z2 = 40.48661f;
+				Vector3 position2 = keyBoardControlsIns.transform.position;
+				position2.z = z2;
+				keyBoardControlsIns.transform.position = position2;
+			}
+			if (MoveInstructionIconScript.playerIconPos.y == keyBoardControls.transform.position.y + MoveInstructionIconScript.menuIconOffsetY)
+			{
+				// Same two depths as above, reversed, so keyboard help takes the smaller z.
+				float z3 = 40.48661f;
+				Vector3 position3 = xBoxControlsIns.transform.position;
+				position3.z = z3;
+				xBoxControlsIns.transform.position = position3;
+				float z4 = 40.02352f;
+				Vector3 position4 = keyBoardControlsIns.transform.position;
+				position4.z = z4;
+				keyBoardControlsIns.transform.position = position4;
+			}
+			((Component)this).renderer.material.color = new Color(1, 0, 0);
+		}
+		else
+		{
+			((Component)this).renderer.material.color = new Color(1, 1, 1);
+		}
+	}
+
+	public virtual void createExplosion(int size)
+	{
+		int i = 0;
+		while (i < size)
+		{
+			// Splats start 4 above and 4 nearer than the header text, then shift by the stored
+			// per-frame offsets.
+			GameObject obj = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(xBoxAndKeyBoardCubeText.transform.position.x, xBoxAndKeyBoardCubeText.transform.position.y + 4, xBoxAndKeyBoardCubeText.transform.position.z - 4), Quaternion.identity);
+			Vector3 position = obj.transform.position;
+			position.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", obj.transform.position.x, amtToMove));
+			obj.transform.position = position;
+			Vector3 position2 = obj.transform.position;
+			position2.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", obj.transform.position.y, amtHeight));
+			obj.transform.position = position2;
+			obj.renderer.material.color = new Color(1, 0, 0);
+			i = checked(i + 1);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
