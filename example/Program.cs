@@ -41,3 +41,49 @@ foreach (string key in keys) {
 	Console.WriteLine($"  {key,-8} lit: {(lit == null ? "none" : lit.name)}");
 }
 Console.WriteLine("Level asked for: " + (Application.quitRequested ? "quit" : Application.requestedLevel ?? "none"));
+
+// A level: the Spawner's player spawns, runs right on flat ground into a pit's trigger, dies and
+// comes back. The host is the physics: it holds the player on the ground and reports the pit.
+Time.deltaTime = 1f / 64;
+Host.NewScene();
+new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
+GameObject finish = new GameObject("Background");
+finish.tag = "Finish";
+finish.AddComponent<ScreentoBack>().bgGui = finish.AddComponent<GUITexture>();
+GameObject splat = Host.Prefab("Splat");
+splat.AddComponent<MeshRenderer>();
+splat.AddComponent<d>().size = 0.2f;
+GameObject prefab = Host.Prefab("PlayerController");
+prefab.tag = "Player Controller";
+prefab.AddComponent<Animation>();
+PlatformerController player = prefab.AddComponent<PlatformerController>();
+player.characterMat = new Material();
+player.splatBlob = player.runSplatObject = player.fallSplatObject = player.wallSplatObject = splat;
+player.respawnTime = 3;
+GameObject spawner = new GameObject("Spawner");
+spawner.tag = "Spawner";
+spawner.transform.position = new Vector3(0, 1, 0);
+spawner.AddComponent<Spawner>().PlayerController = prefab;
+GameObject pit = new GameObject("Pit");
+pit.AddComponent<DeathTrigger>();
+new GameObject("Level music").AddComponent<AudioSource>().gameObject.AddComponent<LevelsSoundScript>();
+Host.Load();
+
+player = GameObject.FindGameObjectWithTag("Player Controller").GetComponent<PlatformerController>();
+CharacterController body = player.gameObject.GetComponent<CharacterController>();
+Console.WriteLine("Level: run right into the pit at x 6");
+Host.Axis("Horizontal", 1);
+string last = "";
+while (Time.time < 12) {
+	Host.Frame();
+	if (player.transform.position.y <= 0) {
+		player.transform.position = new Vector3(player.transform.position.x, 0, 0);
+		body.isGrounded = true;
+	}
+	if (player.transform.position.x >= 6)
+		pit.SendMessage("OnTriggerEnter", player.collider);
+	string state = $"colour {PlatformerController.curColor}  deaths {MainMenuScript.levelDeathCount}  dead {PlatformerController.playerDead}";
+	if (state != last || Mathf.Floor(Time.time) != Mathf.Floor(Time.time - Time.deltaTime))
+		Console.WriteLine($"  t {Time.time,5:F2}  position {player.transform.position}  {state}");
+	last = state;
+}

@@ -52,6 +52,7 @@ public abstract class SceneTest {
 	// A paint splash as the player's prefab holds it.
 	protected static GameObject Splash() {
 		GameObject splash = Host.Prefab("Splash");
+		splash.tag = "Paint";
 		splash.AddComponent<MeshRenderer>();
 		Explodee explodee = splash.AddComponent<Explodee>();
 		explodee.trail = splash.AddComponent<TrailRenderer>();
