@@ -81,6 +81,7 @@ namespace UnityEngine {
 		// Objects have no children here, so this is the object's own components of the type.
 		public Component[] GetComponentsInChildren(Type type) { return components.FindAll(type.IsInstanceOfType).ToArray(); }
 
+		public void SendMessage(string methodName) { SendMessage(methodName, null); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver) {
 			if (!Scene.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)

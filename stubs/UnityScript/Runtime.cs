@@ -111,12 +111,12 @@ namespace UnityScript.Lang {
 		}
 
 		// Writes each edited struct copy back into its owner, and goes on up the chain only while
-		// the owner is itself a struct; a class owner already holds the change.
+		// the owner is itself a struct (the next change's value); an object already holds its change.
 		public static void PropagateValueTypeChanges(ValueTypeChange[] changes) {
 			foreach (ValueTypeChange change in changes) {
-				change.Apply();
-				if (!change.Target.GetType().IsValueType)
+				if (change.Value == null || !change.Value.GetType().IsValueType)
 					break;
+				change.Apply();
 			}
 		}
 	}
