@@ -7,9 +7,8 @@ public class EffectsTests : SceneTest {
 	}
 
 	static GameObject Drop(System.Type script) {
-		GameObject prefab = Host.Prefab("Drop");
+		GameObject prefab = Paint("Drop");
 		prefab.AddComponent<MeshRenderer>();
-		prefab.tag = "Paint";
 		MonoBehaviour drop = (MonoBehaviour)prefab.AddComponent(script);
 		foreach (var (field, value) in new[] { ("size", 1f), ("shrinkSpeed", 0.5f), ("splashWidth", 1f), ("splashMaxHeight", 1f), ("colorShiftSpeed", 1f) })
 			script.GetField(field).SetValue(drop, value);
@@ -80,9 +79,7 @@ public class EffectsTests : SceneTest {
 	[Fact]
 	public void TheFountainDripsUnlessItIsOff() {
 		GameObject fountain = Make("Fountain", 4, 5, typeof(PaintFountain));
-		GameObject drip = Host.Prefab("Drip");
-		drip.tag = "Paint";
-		Get<PaintFountain>(fountain).splatBlob = drip;
+		Get<PaintFountain>(fountain).splatBlob = Paint("Drip");
 		Host.Load();
 		Frames(64);
 		int drips = GameObject.FindGameObjectsWithTag("Paint").Length;

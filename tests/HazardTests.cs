@@ -122,9 +122,7 @@ public class HazardTests : SceneTest {
 	[Fact]
 	public void J16_ACollectableCountsBurstsAndHidesUntilTheNextLife() {
 		GameObject pickup = Make("Collectable", 5, 1, typeof(collectibleExplosion));
-		GameObject splat = Host.Prefab("Splat");
-		splat.tag = "Paint";
-		Get<collectibleExplosion>(pickup).splatBlob = splat;
+		Get<collectibleExplosion>(pickup).splatBlob = Paint("Splat");
 		Host.Load();
 		pickup.SendMessage("OnTriggerEnter", Tagged("Enemy", 5, 1, typeof(BoxCollider)).collider);
 		Assert.Equal(0, MainMenuScript.levelCollectables);
@@ -146,9 +144,7 @@ public class HazardTests : SceneTest {
 	[Fact]
 	public void AHealthPackSpawnsItsExplosionAndGoes() {
 		GameObject pack = Make("HealthPack", 2, 3, typeof(healthPackScript));
-		GameObject explosion = Host.Prefab("Explosion");
-		explosion.tag = "Paint";
-		Get<healthPackScript>(pack).explosion = explosion.transform;
+		Get<healthPackScript>(pack).explosion = Paint("Explosion").transform;
 		Host.Load();
 		pack.SendMessage("hide");
 		Assert.False(pack.renderer.enabled);

@@ -99,9 +99,8 @@ public class PaintTests : SceneTest {
 
 	[Fact]
 	public void LabelsBurstTintedBlobsNudgedByTheLastFrame() {
-		GameObject blob = Host.Prefab("Blob");
+		GameObject blob = Paint("Blob");
 		blob.AddComponent<MeshRenderer>();
-		blob.tag = "Paint";
 		GameObject text = Make("Levels", 1, 2);
 		LevelTextScript levels = Make("LevelLabel", 1, 2, typeof(LevelTextScript)).GetComponent<LevelTextScript>();
 		levels.levelCubeText = text;

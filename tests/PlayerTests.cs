@@ -21,6 +21,7 @@ public class PlayerTests : SceneTest {
 		Host.Run(1);
 		Assert.Equal(player.movement.maxXSpeed, player.GetSpeed());
 		Assert.True(player.IsMoving());
+		Assert.Equal("walk", player.animation.playing);
 		Assert.True(player.transform.position.x > 8);
 
 		Host.Press("Jump");

@@ -49,10 +49,16 @@ public abstract class SceneTest {
 
 	protected static T Get<T>(GameObject o) where T : Component { return o.GetComponent<T>(); }
 
+	// A prefab tagged "Paint", for what the scripts spawn.
+	protected static GameObject Paint(string name) {
+		GameObject prefab = Host.Prefab(name);
+		prefab.tag = "Paint";
+		return prefab;
+	}
+
 	// A paint splash as the player's prefab holds it.
 	protected static GameObject Splash() {
-		GameObject splash = Host.Prefab("Splash");
-		splash.tag = "Paint";
+		GameObject splash = Paint("Splash");
 		splash.AddComponent<MeshRenderer>();
 		Explodee explodee = splash.AddComponent<Explodee>();
 		explodee.trail = splash.AddComponent<TrailRenderer>();
