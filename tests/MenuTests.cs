@@ -86,6 +86,11 @@ public class MenuTests : SceneTest {
 		Key("s");
 		Lit(entries, 3, Green, White);
 		Assert.Empty(AudioSource.played);
+
+		entries[3].transform.position = new Vector3(0, -5.001f, 0);
+		Key("Return");
+		Lit(entries, -1, Green, White);
+		Assert.False(Application.quitRequested);
 	}
 
 	static GameObject[] Options(out GameObject soundOn, out GameObject soundOff, out GameObject music) {
@@ -140,6 +145,7 @@ public class MenuTests : SceneTest {
 	[InlineData(0, 0)]
 	[InlineData(1, "Levelselect")]
 	[InlineData(3, "creditsScreen")]
+	[InlineData(4, 0)]
 	public void OptionsLoadsItsOtherEntries(int steps, object level) {
 		Options(out _, out _, out _);
 		for (int i = 0; i < steps; i++)
@@ -188,6 +194,9 @@ public class MenuTests : SceneTest {
 		Host.Click(170, 360);
 		Host.Frame();
 		Assert.Equal(3, Application.requestedLevel);
+		Host.Click(170, 300);
+		Host.Frame();
+		Assert.Equal(0, Application.requestedLevel);
 	}
 
 	[Fact]

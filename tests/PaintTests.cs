@@ -104,10 +104,12 @@ public class PaintTests : SceneTest {
 		GameObject text = Make("Levels", 1, 2);
 		LevelTextScript levels = Make("LevelLabel", 1, 2, typeof(LevelTextScript)).GetComponent<LevelTextScript>();
 		levels.levelCubeText = text;
+		MainMenuTextScript menu = Make("MenuLabel", 1, 2, typeof(MainMenuTextScript)).GetComponent<MainMenuTextScript>();
+		menu.mainCubeText = text;
 		xBoxAndKeyBoardText help = Make("HelpLabel", 1, 2, typeof(xBoxAndKeyBoardText)).GetComponent<xBoxAndKeyBoardText>();
 		help.xBoxAndKeyBoardCubeText = help.xBoxControls = help.keyBoardControls = text;
 		help.xBoxControlsIns = help.keyBoardControlsIns = text;
-		foreach (MonoBehaviour label in new MonoBehaviour[] { levels, help }) {
+		foreach (MonoBehaviour label in new MonoBehaviour[] { levels, menu, help }) {
 			label.GetType().GetField("splatBlob").SetValue(label, blob);
 			label.GetType().GetField("paintBlobSpeed").SetValue(label, 64);
 			label.GetType().GetField("paintBlobHeight").SetValue(label, 128f);
@@ -117,7 +119,8 @@ public class PaintTests : SceneTest {
 		Host.Frame();
 		levels.gameObject.SendMessage("createExplosion", 0);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Paint"));
-		levels.gameObject.SendMessage("createExplosion", 3);
+		levels.gameObject.SendMessage("createExplosion", 2);
+		menu.gameObject.SendMessage("createExplosion", 1);
 		help.gameObject.SendMessage("createExplosion", 2);
 		GameObject[] blobs = GameObject.FindGameObjectsWithTag("Paint");
 		Assert.Equal(5, blobs.Length);
