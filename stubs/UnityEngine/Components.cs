@@ -14,7 +14,7 @@ namespace UnityEngine {
 		public Color color = new Color(1, 1, 1);
 		public Texture mainTexture;
 		public Material() { }
-		public Material(Material source) { name = source.name; color = source.color; mainTexture = source.mainTexture; }
+		internal Material(Material source) { name = source.name; color = source.color; mainTexture = source.mainTexture; }
 	}
 
 	public class Texture : Object {

@@ -28,15 +28,12 @@ namespace UnityEngine {
 			if (obj != null)
 				Scene.destroying.Add(obj);
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object {
 		internal readonly List<Component> components = new List<Component>();
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) {
 			AddComponent(typeof(Transform));
 		}
@@ -132,14 +129,12 @@ namespace UnityEngine {
 		public void StartCoroutine(IEnumerator routine) { Scene.StartCoroutine(this, routine); }
 	}
 
-	public class YieldInstruction { }
-
-	public class WaitForSeconds : YieldInstruction {
+	public class WaitForSeconds {
 		internal float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public class WaitForEndOfFrame : YieldInstruction { }
+	public class WaitForEndOfFrame { }
 
 	public class Transform : Component {
 		public Vector3 position;
