@@ -14,7 +14,7 @@ namespace UnityEngine {
 
 	public static class Time {
 		// The host moves time on; a power of two as the step adds up exactly.
-		public static float time { get; set; }
+		public static float time { get; internal set; }
 		public static float deltaTime { get; set; } = 1f / 64;
 	}
 

@@ -1,6 +1,5 @@
 // The host's part of the stand-in engine (not the engine): it builds a scene, loads it, works the
 // input device and runs the frame loop.
-using System.Collections.Generic;
 
 namespace UnityEngine {
 	public static class Host {
