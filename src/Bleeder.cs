@@ -23,7 +23,7 @@ public class Bleeder : MonoBehaviour {
 	/// moves.
 	/// </summary>
 	void  Update (){
-		if(oldPos.x == transform.position.x && oldPos.y == sphere.transform.position.y){
+		if(oldPos.x == sphere.transform.position.x && oldPos.y == sphere.transform.position.y){
 			sphere.radius += bleedSpeed;
 		}else{
 			sphere.radius = 0.25f;

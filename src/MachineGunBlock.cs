@@ -32,6 +32,7 @@ public class machineGunBlock : MonoBehaviour {
 	       timeLeft += Time.deltaTime;
 	    else {
 		timeLeft = 0;
+		spike.GetComponent<machineSpike>().prnt = gameObject;
 		GameObject spk = (GameObject)Instantiate(spike, gameObject.transform.position, Quaternion.identity);
 	    }
 	    

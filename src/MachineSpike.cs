@@ -11,9 +11,9 @@ public class machineSpike : MonoBehaviour {
 	
 	public void Awake () {
 		
-	// Floored so small float drift, such as 89.99, still matches a quarter turn; any angle other
-	// than 0, 90, 180 or 270 leaves the spike still.
-	float rt = Mathf.Floor(prnt.gameObject.transform.localEulerAngles.z);
+	// Rounded so small float drift, such as 89.99 or 359.99, still matches a quarter turn; any
+	// angle other than 0, 90, 180 or 270 leaves the spike still.
+	float rt = Mathf.Round(prnt.gameObject.transform.localEulerAngles.z) % 360;
 	Vector3 angles = gameObject.transform.localEulerAngles;
 
 	 if (rt == 270) {

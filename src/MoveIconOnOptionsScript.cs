@@ -37,9 +37,8 @@ public class MoveIconOnOptionsScript : MonoBehaviour {
 
 		var playSound = true;
 
-		// Return fires once per press. The joystick buttons use GetKey, so they fire on every
-		// frame they are held.
-		if (Input.GetKeyDown (KeyCode.Return) || Input.GetKey(KeyCode.JoystickButton0) || Input.GetKey(KeyCode.JoystickButton7)){
+		// Return and the joystick buttons fire once per press.
+		if (Input.GetKeyDown (KeyCode.Return) || Input.GetKeyDown(KeyCode.JoystickButton0) || Input.GetKeyDown(KeyCode.JoystickButton7)){
 
 
 			// The selected entry is found by exact float equality between the icon's y and the

@@ -149,11 +149,10 @@ public class MoveIconPausedScript : MonoBehaviour {
 			
 			else
 			{
-				// Return uses GetKeyDown, but the joystick buttons use GetKey, so holding one
-				// repeats the confirm every inputSeparator seconds (0.15 s) for as long as it
-				// stays held.
-				if((Input.GetKeyDown(KeyCode.Return) || Input.GetKey(KeyCode.JoystickButton0) || 
-					Input.GetKey(KeyCode.JoystickButton7)) && !(Time.time < lastInputTime + inputSeparator))
+				// Return and the joystick buttons confirm once per press, so holding one does not
+				// repeat the confirm.
+				if((Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.JoystickButton0) || 
+					Input.GetKeyDown(KeyCode.JoystickButton7)) && !(Time.time < lastInputTime + inputSeparator))
 				{
 					lastInputTime = Time.time;
 					// Continue is only accepted while HPGUI.counter is not 0. When it is 0, Return

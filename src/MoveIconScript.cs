@@ -58,9 +58,8 @@ public class MoveIconScript : MonoBehaviour
 	
 	void Update()
 	{
-		// Return only fires on the frame it is pressed, but the gamepad buttons use GetKey and so
-		// fire on every frame they are held.
-		if (Input.GetKeyDown(KeyCode.Return) || Input.GetKey (KeyCode.Joystick1Button0) || Input.GetKey(KeyCode.Joystick2Button0))
+		// Return and the gamepad buttons fire only on the frame they are pressed.
+		if (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown (KeyCode.Joystick1Button0) || Input.GetKeyDown(KeyCode.Joystick2Button0))
 		{
 			// Exact float comparison works because the icon's y was assigned from this same
 			// expression.

@@ -33,7 +33,7 @@ public class MoveInstructionIconScript : MonoBehaviour
 	
 	void Update()
 	{
-		if (Input.GetKeyDown(KeyCode.Return) || Input.GetKey (KeyCode.Joystick1Button0) || Input.GetKey(KeyCode.Joystick2Button0))
+		if (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown (KeyCode.Joystick1Button0) || Input.GetKeyDown(KeyCode.Joystick2Button0))
 		{
 			// Only Main Menu responds to confirm. It loads build index 0, so the scene order in
 			// the build settings decides where this leads.

@@ -39,9 +39,8 @@ public class MoveWinInconScript : MonoBehaviour {
 	public virtual void Update (){
 
 
-		// Gamepad buttons are read with GetKey, so they fire on every held frame, but the Return
-		// key fires only on the frame it is pressed.
-		if( Input.GetKeyDown(KeyCode.Return) || Input.GetKey(KeyCode.Joystick1Button0) || Input.GetKey(KeyCode.Joystick1Button7))
+		// Gamepad buttons and the Return key fire only on the frame they are pressed.
+		if( Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.Joystick1Button0) || Input.GetKeyDown(KeyCode.Joystick1Button7))
 		{
 			// Exact float comparisons work because the moves below set Y from these same sums; a
 			// label that shares another label's Y plus offset takes whichever branch comes first.

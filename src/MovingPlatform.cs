@@ -32,22 +32,21 @@ public class MovingPlatform : MonoBehaviour {
 				gameObject.transform.position = new Vector3(other.gameObject.collider.bounds.min.x-gameObject.collider.bounds.size.x/2, gameObject.transform.position.y, gameObject.transform.position.z);
 			}
 		}
-		// Each channel moves colorShiftSpeed toward the player's colour; at 0.5, a channel can
-		// step past the target and swing back on later frames.
+		// Each channel moves colorShiftSpeed toward the player's colour, and no further than it.
 		if(other.gameObject.tag == "Paint" || other.gameObject.tag == "Player Controller")
 		{
 			if(gameObject.renderer.material.color.r > PlatformerController.curColor.r)
-				gameObject.renderer.material.color -= new Color(colorShiftSpeed, 0, 0, 0);
+				gameObject.renderer.material.color -= new Color(Mathf.Min(colorShiftSpeed, gameObject.renderer.material.color.r - PlatformerController.curColor.r), 0, 0, 0);
 			else if(gameObject.renderer.material.color.r < PlatformerController.curColor.r)
-				gameObject.renderer.material.color += new Color(colorShiftSpeed, 0, 0, 0);
+				gameObject.renderer.material.color += new Color(Mathf.Min(colorShiftSpeed, PlatformerController.curColor.r - gameObject.renderer.material.color.r), 0, 0, 0);
 			if(gameObject.renderer.material.color.g > PlatformerController.curColor.g)
-				gameObject.renderer.material.color -= new Color(0, colorShiftSpeed, 0, 0);
+				gameObject.renderer.material.color -= new Color(0, Mathf.Min(colorShiftSpeed, gameObject.renderer.material.color.g - PlatformerController.curColor.g), 0, 0);
 			else if(gameObject.renderer.material.color.g < PlatformerController.curColor.g)
-				gameObject.renderer.material.color += new Color(0, colorShiftSpeed, 0, 0);
+				gameObject.renderer.material.color += new Color(0, Mathf.Min(colorShiftSpeed, PlatformerController.curColor.g - gameObject.renderer.material.color.g), 0, 0);
 			if(gameObject.renderer.material.color.b > PlatformerController.curColor.b)
-				gameObject.renderer.material.color -= new Color(0, 0, colorShiftSpeed, 0);
+				gameObject.renderer.material.color -= new Color(0, 0, Mathf.Min(colorShiftSpeed, gameObject.renderer.material.color.b - PlatformerController.curColor.b), 0);
 			else if(gameObject.renderer.material.color.b < PlatformerController.curColor.b)
-				gameObject.renderer.material.color += new Color(0, 0, colorShiftSpeed, 0);
+				gameObject.renderer.material.color += new Color(0, 0, Mathf.Min(colorShiftSpeed, PlatformerController.curColor.b - gameObject.renderer.material.color.b), 0);
 		}
 	}
 	

@@ -292,14 +292,14 @@ public class PlatformerController : MonoBehaviour
 		// only jump when you are on the ground, if you already jumped you can only jump one more on tthe air
 		if (jump.bCanJump && Input.GetButton("Jump") && !wallJumpRight && !wallJumpLeft) {
 			jump.bCanJump = false;
-			animation.Play("jump");
-			if (MainMenuScript.playSound == true)
-				AudioSource.PlayClipAtPoint(jumpSound, transform.position, 2f);
 			
-			// Jump buffering: the jump fires only if the press was within jump.timeout. bCanJump
-			// is spent above even when this test fails.
+			// Jump buffering: the jump, its sound and its animation fire only if the press was
+			// within jump.timeout. bCanJump is spent above even when this test fails.
 			if (jump.enabled && Time.time < jump.lastButtonTime + jump.timeout)//pressed jump a while ago
 			{
+				animation.Play("jump");
+				if (MainMenuScript.playSound == true)
+					AudioSource.PlayClipAtPoint(jumpSound, transform.position, 2f);
 				movement.verticalSpeed = CalculateJumpVerticalSpeed (jump.height);
 				movement.inAirVelocity = lastPlatformVelocity;
 				// SendMessage reaches DidJump on this object at once, which sets lastButtonTime to

@@ -41,7 +41,7 @@ public class Screen : MonoBehaviour
 		mesh.Clear();
 		float width = (float)Camera.mainCamera.pixelWidth;
 		float height = (float)Camera.mainCamera.pixelHeight;
-		Vector3 a = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)checked(Camera.mainCamera.pixelWidth - 1), (float)checked(Camera.mainCamera.pixelHeight - 1), 0f) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f)));
+		Vector3 a = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)checked(Camera.mainCamera.pixelWidth - 1), (float)checked(Camera.mainCamera.pixelHeight - 1), 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
 		float stepX = a.x / width;
 		float stepY = a.y / height;
 		stepX *= 1f;
@@ -113,9 +113,11 @@ public class Screen : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		float width = (float)Camera.mainCamera.pixelWidth;
 		float height = (float)Camera.mainCamera.pixelHeight;
-		// A new texture is allocated on every call.
+		// A new texture is allocated on every call; the last capture's is destroyed.
+		if (this.texture != null)
+			UnityEngine.Object.Destroy(this.texture);
 		this.texture = new Texture2D(checked((int)width), checked((int)height), TextureFormat.ARGB32, false);
-		this.texture.ReadPixels(new Rect(0f, 0f, width - 1f, height - 1f), 0, 0);
+		this.texture.ReadPixels(new Rect(0f, 0f, width, height), 0, 0);
 		this.texture.anisoLevel = 9;
 		this.texture.filterMode = FilterMode.Point;
 		this.texture.wrapMode = TextureWrapMode.Clamp;

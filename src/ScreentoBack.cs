@@ -45,6 +45,8 @@ public class ScreentoBack : MonoBehaviour {
         yield return new WaitForEndOfFrame ();
         float pixW = Camera.mainCamera.pixelWidth;
         float pixH = Camera.mainCamera.pixelHeight;
+        if (texture != null)
+            Destroy (texture);
         texture = new Texture2D ((int)pixW, (int)pixH, TextureFormat.ARGB32, false);
         texture.ReadPixels (new Rect(0, 0, pixW, pixH), 0, 0);
         bgGui.texture = texture;

@@ -17,9 +17,9 @@ public class ShootSpike : MonoBehaviour {
     public virtual void Awake () {
         startPos = transform.position;
         timeLeft = 0;
-        // The parent's z rotation is floored to whole degrees. Only 0, 90, 180 and 270 set a
+        // The parent's z rotation is rounded to whole degrees. Only 0, 90, 180 and 270 set a
         // velocity; any other angle leaves vx and vy at zero.
-        float rot = Mathf.Floor (prnt.gameObject.transform.localEulerAngles.z);
+        float rot = Mathf.Round (prnt.gameObject.transform.localEulerAngles.z) % 360;
         if(rot == 270){
             vx = 0;
             vy = -shootSpeed;

@@ -69,6 +69,9 @@ public class DeathAndCanvasTests : SceneTest {
 		Vector3 viewMin = Get<Camera>(camera).ScreenToWorldPoint(new Vector3(0, 0, 0));
 		Vector3 viewMax = Get<Camera>(camera).ScreenToWorldPoint(new Vector3(640, 480, 0));
 		Assert.True(quad[1].x < viewMin.x && quad[1].y < viewMin.y && quad[3].x > viewMax.x && quad[3].y > viewMax.y);
+		Vector3 span = Get<Camera>(camera).ScreenToWorldPoint(new Vector3(639, 479, 0)) - viewMin;
+		Assert.Equal(viewMin.x - span.x / 640, quad[1].x, 4);
+		Assert.Equal(viewMin.y - span.y / 480, quad[1].y, 4);
 		Assert.Equal(new Rect(0, 0, 640, 480), Get<GUITexture>(background).pixelInset);
 
 		canvas.SendMessage("TakeScreen", SendMessageOptions.RequireReceiver);

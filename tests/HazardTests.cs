@@ -38,6 +38,8 @@ public class HazardTests : SceneTest {
 	[InlineData(90, 0, 1, 0, 0)]
 	[InlineData(180, -1, 0, 90, 90)]
 	[InlineData(270, 0, -1, 0, 180)]
+	[InlineData(269.99f, 0, -1, 0, 180)]
+	[InlineData(359.99f, 1, 0, 0, 270)]
 	public void SpikesFlyTheWayTheirMountIsTurned(float turn, int dx, int dy, float shooterZ, float gunSpikeZ) {
 		GameObject mount = Turned(turn);
 		ShootSpike shooter = Shooter(mount, 0);
@@ -46,7 +48,6 @@ public class HazardTests : SceneTest {
 		gun.spike = Host.Prefab("GunSpike");
 		gun.spike.tag = "Spike";
 		machineSpike flier = gun.spike.AddComponent<machineSpike>();
-		flier.prnt = mount;
 		flier.shootSpeed = 4;
 		Host.Load();
 		Host.Run(0.25f);
@@ -92,6 +93,8 @@ public class HazardTests : SceneTest {
 		Assert.Equal(new Color(1, 0.5f, 0.5f), platform.renderer.material.color);
 		Host.Frame();
 		Assert.Equal(new Color(1, 0.51f, 0.51f), platform.renderer.material.color);
+		platform.SendMessage("OnTriggerStay", Tagged("Paint", 0, 0, typeof(BoxCollider)).collider);
+		Assert.Equal(0.5f, platform.renderer.material.color.g);
 	}
 
 	[Fact]

@@ -71,6 +71,18 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
+	public void AConfirmButtonHeldFromTheLastScreenLoadsNothingUntilPressedAgain() {
+		Host.Hold("Joystick1Button0");
+		Host.Frame();
+		MainMenu();
+		Frames(2);
+		Assert.Null(Application.requestedLevel);
+		Host.Release("Joystick1Button0");
+		Key("Joystick1Button0");
+		Assert.Equal("Levelselect", Application.requestedLevel);
+	}
+
+	[Fact]
 	public void AMenuMoveWithinAFifthOfASecondIsIgnoredAndTheStickMovesToo() {
 		GameObject[] entries = MainMenu();
 		Host.Axis("Vertical", -1);
@@ -317,6 +329,13 @@ public class MenuTests : SceneTest {
 		MainMenuScript.drawPauseMenu = true;
 		HPGUI.counter = 0;
 		Key("Return");
+		Assert.True(MainMenuScript.drawPauseMenu);
+
+		MainMenuScript.drawPauseMenu = false;
+		HPGUI.counter = 0;
+		Host.Frame();
+		Host.Hold("JoystickButton7");
+		Host.Run(0.5f);
 		Assert.True(MainMenuScript.drawPauseMenu);
 	}
 

@@ -85,6 +85,20 @@ public class PlayerTests : SceneTest {
 	}
 
 	[Fact]
+	public void JumpHeldOnTheGroundPlaysTheJumpOnce() {
+		PlatformerController player = Level();
+		player.jumpSound = new AudioClip();
+		CharacterController controller = Get<CharacterController>(player.gameObject);
+		controller.isGrounded = true;
+		Host.Hold("Jump");
+		Frames(8);
+		controller.isGrounded = true;
+		Frames(30);
+		Assert.Single(AudioSource.played, clip => clip == player.jumpSound);
+		Assert.NotEqual("jump", player.animation.playing);
+	}
+
+	[Fact]
 	public void OneDoubleJumpPerLanding() {
 		PlatformerController player = Level();
 		CharacterController controller = Get<CharacterController>(player.gameObject);
