@@ -39,9 +39,9 @@ public class Screen : MonoBehaviour
 		Mesh mesh;
 		this.mesh = (mesh = ((MeshFilter)base.GetComponent(typeof(MeshFilter))).mesh);
 		mesh.Clear();
-		float width = (float)Camera.mainCamera.pixelWidth;
-		float height = (float)Camera.mainCamera.pixelHeight;
-		Vector3 a = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)checked(Camera.mainCamera.pixelWidth - 1), (float)checked(Camera.mainCamera.pixelHeight - 1), 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
+		float width = Camera.mainCamera.pixelWidth;
+		float height = Camera.mainCamera.pixelHeight;
+		Vector3 a = Camera.mainCamera.ScreenToWorldPoint(new Vector3(checked(Camera.mainCamera.pixelWidth - 1), checked(Camera.mainCamera.pixelHeight - 1), 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
 		float stepX = a.x / width;
 		float stepY = a.y / height;
 		stepX *= 1f;
@@ -51,13 +51,13 @@ public class Screen : MonoBehaviour
 		this.aa = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
 		this.aa.x = this.aa.x - stepX;
 		this.aa.y = this.aa.y - stepY;
-		this.ab = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)Camera.mainCamera.pixelWidth, 0f, 0f));
+		this.ab = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth, 0f, 0f));
 		this.ab.x = this.ab.x + stepX;
 		this.ab.y = this.ab.y - stepY;
-		this.ac = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, (float)Camera.mainCamera.pixelHeight, 0f));
+		this.ac = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, Camera.mainCamera.pixelHeight, 0f));
 		this.ac.x = this.ac.x - stepX;
 		this.ac.y = this.ac.y + stepY;
-		this.ad = Camera.mainCamera.ScreenToWorldPoint(new Vector3((float)Camera.mainCamera.pixelWidth, (float)Camera.mainCamera.pixelHeight, 0f));
+		this.ad = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth, Camera.mainCamera.pixelHeight, 0f));
 		this.ad.x = this.ad.x + stepX;
 		this.ad.y = this.ad.y + stepY;
 		// The vertex order is bottom-right, bottom-left, top-left, top-right. The uv entries
@@ -111,8 +111,8 @@ public class Screen : MonoBehaviour
 		// Waiting for the end of the frame lets ReadPixels read a fully rendered frame instead of
 		// a partial one.
 		yield return new WaitForEndOfFrame();
-		float width = (float)Camera.mainCamera.pixelWidth;
-		float height = (float)Camera.mainCamera.pixelHeight;
+		float width = Camera.mainCamera.pixelWidth;
+		float height = Camera.mainCamera.pixelHeight;
 		// A new texture is allocated on every call; the last capture's is destroyed.
 		if (this.texture != null)
 			UnityEngine.Object.Destroy(this.texture);

@@ -31,7 +31,7 @@ public class ScreentoBack : MonoBehaviour {
         bgPos = bgGui.transform.position;
         bgPos.y = startY;
         bgGui.transform.position = bgPos;
-        bgGui.pixelInset = new Rect(0, 0, (float)pixW, (float)pixH);
+        bgGui.pixelInset = new Rect(0, 0, pixW, pixH);
         player = GameObject.FindGameObjectWithTag ("Player");
     }
     

@@ -17,7 +17,7 @@ public class prevLevelTextScript : MonoBehaviour
 	{
 		// Exact float equality: the label turns green only when the icon's y is exactly this row's
 		// y plus the shared offset minus one, so row spacing must match the icon's steps.
-		if (MoveWinInconScript.playerIconPos.y == ((Component)this).transform.position.y + MoveWinInconScript.menuIconOffsetY - 1)
+		if (MoveWinInconScript.playerIconPos.y == transform.position.y + MoveWinInconScript.menuIconOffsetY - 1)
 		{
 			textCube.renderer.material.color = new Color(0, 1, 0);
 			leveltextCube.renderer.material.color = new Color(0, 1, 0);

@@ -15,7 +15,7 @@ public class quitTextScript : MonoBehaviour
 	{
 		// Exact equality with the icon's y; any drift in row or icon position leaves the label
 		// blue.
-		if (MoveWinInconScript.playerIconPos.y == ((Component)this).transform.position.y + MoveWinInconScript.menuIconOffsetY - 1)
+		if (MoveWinInconScript.playerIconPos.y == transform.position.y + MoveWinInconScript.menuIconOffsetY - 1)
 		{
 			textCube.renderer.material.color = new Color(0, 1, 0);
 		}

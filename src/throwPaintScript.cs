@@ -66,19 +66,19 @@ public class throwPaintScript : MonoBehaviour
 			}
 		}
 		paintColor = Explodee.trailColor;
-		((Component)this).renderer.material.color = paintColor;
+		renderer.material.color = paintColor;
 		// Complement of the paint colour, e.g. paint (0.2, 0.8, 1) gives (0.8, 0.2, 0).
 		subColor = new Color(1 - paintColor.r, 1 - paintColor.g, 1 - paintColor.b);
 	}
 
 	public virtual void Update()
 	{
-		Vector3 position = ((Component)this).gameObject.transform.position;
-		position.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", ((Component)this).gameObject.transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtToMove, Time.deltaTime)));
-		((Component)this).gameObject.transform.position = position;
-		Vector3 position2 = ((Component)this).gameObject.transform.position;
-		position2.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", ((Component)this).gameObject.transform.position.y, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtHeight, Time.deltaTime)));
-		((Component)this).gameObject.transform.position = position2;
+		Vector3 position = gameObject.transform.position;
+		position.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", gameObject.transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtToMove, Time.deltaTime)));
+		gameObject.transform.position = position;
+		Vector3 position2 = gameObject.transform.position;
+		position2.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", gameObject.transform.position.y, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtHeight, Time.deltaTime)));
+		gameObject.transform.position = position2;
 		// Gravity is added, not subtracted, so with the default 3 the vertical speed grows upward
 		// each frame unless gravity is set negative.
 		amtHeight = RuntimeServices.InvokeBinaryOperator("op_Addition", amtHeight, gravity * Time.deltaTime);
@@ -86,47 +86,47 @@ public class throwPaintScript : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider other)
 	{
-		if (((Component)other).gameObject.tag == (string)("Cube"))
+		if (other.gameObject.tag == "Cube")
 		{
 			createExplosion(5);
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		// Not else-if: a hit on a tagged Cube has already queued this blob's destruction, but this
 		// check still runs.
-		if (((Component)other).gameObject.tag == (string)("Spike") || ((Component)other).gameObject.tag == (string)("Moving"))
+		if (other.gameObject.tag == "Spike" || other.gameObject.tag == "Moving")
 		{
 			// Each channel fades only down to half the complement; e.g. complement r 0.8 stops
 			// fading red at 0.4.
 			float r = subColor.r * 0.5f;
 			float g = subColor.g * 0.5f;
 			float b = subColor.b * 0.5f;
-			if (!(((Component)other).renderer.material.color.r <= r))
+			if (!(other.renderer.material.color.r <= r))
 			{
 				// Subtracts r scaled by frame time, so one overlapping frame at 60 fps removes
 				// about r/60.
-				float x = ((Component)other).renderer.material.color.r - r * Time.deltaTime;
-				Color y = ((Component)other).renderer.material.color;
+				float x = other.renderer.material.color.r - r * Time.deltaTime;
+				Color y = other.renderer.material.color;
 				y.r = x;
-				((Component)other).renderer.material.color = y;
+				other.renderer.material.color = y;
 			}
-			if (!(((Component)other).renderer.material.color.g <= g))
+			if (!(other.renderer.material.color.g <= g))
 			{
-				float z = ((Component)other).renderer.material.color.g - g * Time.deltaTime;
-				Color aa = ((Component)other).renderer.material.color;
+				float z = other.renderer.material.color.g - g * Time.deltaTime;
+				Color aa = other.renderer.material.color;
 				aa.g = z;
-				((Component)other).renderer.material.color = aa;
+				other.renderer.material.color = aa;
 			}
-			if (!(((Component)other).renderer.material.color.b <= b))
+			if (!(other.renderer.material.color.b <= b))
 			{
-				float ab = ((Component)other).renderer.material.color.b - b * Time.deltaTime;
-				Color ac = ((Component)other).renderer.material.color;
+				float ab = other.renderer.material.color.b - b * Time.deltaTime;
+				Color ac = other.renderer.material.color;
 				ac.b = ab;
-				((Component)other).renderer.material.color = ac;
+				other.renderer.material.color = ac;
 			}
 			// The blob bursts on the first stay frame, so the fade above applies for only one
 			// frame per blob.
 			createExplosion(5);
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 
@@ -135,7 +135,7 @@ public class throwPaintScript : MonoBehaviour
 		int i = 0;
 		while (i < size)
 		{
-			GameObject obj = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y, 0), Quaternion.identity);
+			GameObject obj = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 			// Every splat is registered in the shared list so other scripts can find it.
 			PlatformerController.blobs.Add(obj);
 			i = checked(i + 1);

@@ -35,7 +35,7 @@ public class xBoxAndKeyBoardText : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		((Component)this).renderer.material.color = new Color(1, 1, 1);
+		renderer.material.color = new Color(1, 1, 1);
 	}
 
 	public virtual void Update()
@@ -73,11 +73,11 @@ public class xBoxAndKeyBoardText : MonoBehaviour
 				position4.z = z4;
 				keyBoardControlsIns.transform.position = position4;
 			}
-			((Component)this).renderer.material.color = new Color(1, 0, 0);
+			renderer.material.color = new Color(1, 0, 0);
 		}
 		else
 		{
-			((Component)this).renderer.material.color = new Color(1, 1, 1);
+			renderer.material.color = new Color(1, 1, 1);
 		}
 	}
 
