@@ -22,7 +22,6 @@ public class CircleTrail : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Container");
 		this.player = GameObject.FindGameObjectWithTag("Player");
 		this.oldPos.x = this.player.transform.position.x;
 		this.oldPos.y = this.player.transform.position.y;

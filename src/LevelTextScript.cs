@@ -47,13 +47,11 @@ public class LevelTextScript : MonoBehaviour
 			GameObject g = (GameObject)UnityEngine.Object.Instantiate(this.splatBlob, new Vector3(MoveIconOnOptionsScript.playerIconPos.x, MoveIconOnOptionsScript.playerIconPos.y + 5, MoveIconOnOptionsScript.playerIconPos.z - 9), Quaternion.identity);
 			// The offsets are held as object, so the addition goes through the Boo runtime and is
 			// unboxed back to a float.
-			object newX = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.x, this.amtToMove);
 			Vector3 pos = g.transform.position;
-			pos.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(newX);
+			pos.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.x, this.amtToMove));
 			g.transform.position = pos;
-			object newY = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.y, this.amtHeight);
 			pos = g.transform.position;
-			pos.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(newY);
+			pos.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.y, this.amtHeight));
 			g.transform.position = pos;
 			g.renderer.material.color = new Color(0, 0, 1);
 		}

@@ -13,8 +13,7 @@ public class LevelsScript : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = this.gSkin;
-		string text = "Text for instruction";
-		GUI.Label(new Rect(230, 10, 300, 200), text);
+		GUI.Label(new Rect(230, 10, 300, 200), "Text for instruction");
 		GUIStyle aStyle = new GUIStyle();
 		aStyle.normal.background = this.backdrop;
 		// The backdrop is twice the screen height wide; at 1920x1080 it is 2160 wide and starts at

@@ -10,8 +10,7 @@ public class LevelsSoundScript : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		bool play = true;
-		if (MainMenuScript.playSound == play) {
+		if (MainMenuScript.playSound) {
 			this.audio.volume = 0.09037209f;
 		}
 		else {
@@ -28,8 +27,7 @@ public class LevelsSoundScript : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool isDeath = true;
-		if (PlatformerController.playerDead == isDeath) {
+		if (PlatformerController.playerDead) {
 			MainMenuScript.levelCollectables = 0;
 		}
 		MainMenuScript.levelTime += Time.deltaTime;

@@ -9,8 +9,7 @@ public class LoseScreenScript : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		string text = "Text for instruction";
-		GUI.Label(new Rect(10, 10, 300, 200), text);
+		GUI.Label(new Rect(10, 10, 300, 200), "Text for instruction");
 		if(GUI.Button(new Rect(10, 80, 200, 50), "Main Menu")) {
 			Application.LoadLevel(0);
 		}

@@ -33,7 +33,7 @@ public class machineGunBlock : MonoBehaviour {
 	    else {
 		timeLeft = 0;
 		spike.GetComponent<machineSpike>().prnt = gameObject;
-		GameObject spk = (GameObject)Instantiate(spike, gameObject.transform.position, Quaternion.identity);
+		Instantiate(spike, gameObject.transform.position, Quaternion.identity);
 	    }
 	    
 	    

@@ -44,13 +44,11 @@ public class MainMenuTextScript : MonoBehaviour
 	{
 		for (int i = 0; i < size; ++i) {
 			GameObject g = (GameObject)UnityEngine.Object.Instantiate(this.splatBlob, new Vector3(MoveIconOnOptionsScript.playerIconPos.x, MoveIconOnOptionsScript.playerIconPos.y + 5, MoveIconOnOptionsScript.playerIconPos.z - 9), Quaternion.identity);
-			object newX = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.x, this.amtToMove);
 			Vector3 pos = g.transform.position;
-			pos.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(newX);
+			pos.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.x, this.amtToMove));
 			g.transform.position = pos;
-			object newY = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.y, this.amtHeight);
 			pos = g.transform.position;
-			pos.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(newY);
+			pos.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", g.transform.position.y, this.amtHeight));
 			g.transform.position = pos;
 			g.renderer.material.color = new Color(0, 0, 1);
 		}

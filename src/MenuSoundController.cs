@@ -6,8 +6,7 @@ public class MenuSoundController : MonoBehaviour
 {
 	public virtual void Awake()
 	{
-		bool play = true;
-		if (MainMenuScript.playSound == play) {
+		if (MainMenuScript.playSound) {
 			this.audio.volume = 0.4f;
 		}
 		else {
@@ -21,8 +20,7 @@ public class MenuSoundController : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool play = true;
-		if (MainMenuScript.playSound == play) {
+		if (MainMenuScript.playSound) {
 			this.audio.volume = 0.4f;
 		}
 		else {

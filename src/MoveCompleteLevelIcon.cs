@@ -40,7 +40,6 @@ public class MoveCompleteLevelIcon : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool play = true;
 		Vector3 pos;
 		// Return acts on the entry whose y matches exactly; if none matches, nothing happens.
 		if (Input.GetKeyDown(KeyCode.Return)) {
@@ -67,7 +66,7 @@ public class MoveCompleteLevelIcon : MonoBehaviour
 		}
 		// "s" moves down the cycle play, main menu, options, quit, then back to play.
 		if (Input.GetKeyDown("s")) {
-			if (MainMenuScript.playSound == play) {
+			if (MainMenuScript.playSound) {
 				AudioSource.PlayClipAtPoint(this.sound, this.transform.position, 2);
 			}
 			// Only one branch runs because of the else chain; separate ifs would move the icon
@@ -143,7 +142,7 @@ public class MoveCompleteLevelIcon : MonoBehaviour
 		}
 		// "w" moves the other way round: main menu, play, quit, options, then main menu again.
 		if (Input.GetKeyDown("w")) {
-			if (MainMenuScript.playSound == play) {
+			if (MainMenuScript.playSound) {
 				AudioSource.PlayClipAtPoint(this.sound, this.transform.position, 2);
 			}
 			if (this.transform.position.y == this.mainMenuText.transform.position.y + MoveCompleteLevelIcon.menuIconOffsetY) {

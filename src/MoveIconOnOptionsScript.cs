@@ -35,8 +35,6 @@ public class MoveIconOnOptionsScript : MonoBehaviour {
 
 	public void Update (){
 
-		var playSound = true;
-
 		// Return and the joystick buttons fire once per press.
 		if (Input.GetKeyDown (KeyCode.Return) || Input.GetKeyDown(KeyCode.JoystickButton0) || Input.GetKeyDown(KeyCode.JoystickButton7)){
 
@@ -79,9 +77,7 @@ public class MoveIconOnOptionsScript : MonoBehaviour {
 
 			lastInputTime = Time.time;
 
-			// playSound is always true here, so the click plays only when MainMenuScript.playSound
-			// is true.
-			if (MainMenuScript.playSound == playSound){
+			if (MainMenuScript.playSound){
 				AudioSource.PlayClipAtPoint (sound, this.transform.position, 2f);
 			}
 
@@ -146,7 +142,7 @@ public class MoveIconOnOptionsScript : MonoBehaviour {
 
 			lastInputTime = Time.time;
 
-			if (MainMenuScript.playSound == playSound){
+			if (MainMenuScript.playSound){
 				AudioSource.PlayClipAtPoint (sound, this.transform.position, 2f);
 			}
 

@@ -101,11 +101,10 @@ public class PlatformerController : MonoBehaviour
 		
 		
 		//move the player out of frame before spawning
-		float x = -100;
 		// Growth in Update starts at once while the player sits at x = -100; Spawn moves it onto
 		// the spawner only after fountainDelay.
 		Vector3 temp = transform.position;
-		temp.x = x;
+		temp.x = -100;
 		transform.position = temp;
 		StartCoroutine(Spawn()); // spawn the player
 	}
@@ -199,9 +198,8 @@ public class PlatformerController : MonoBehaviour
 		// current position; y comes from lastPosition, which the last Update recorded.
 		createExplosion(explosionSize);
 		fountainOff = true; // turns off the emitter on death
-		float deathX = -100;
 		Vector3 temp = transform.position;
-		temp.x = deathX;
+		temp.x = -100;
 		transform.position = temp;
 		canControl = false;
 		// The total delay from death to screenshot is respawnTime; e.g. 3 gives 2 s, then
@@ -268,9 +266,8 @@ public class PlatformerController : MonoBehaviour
 	}
 	
 	public virtual void FixedUpdate () {
-		float dontSlideThisWay = 0;
 		Vector3 temp = transform.position;
-		temp.z = dontSlideThisWay;
+		temp.z = 0;
 		// Pins the player to z = 0 on every physics step.
 		transform.position = temp;
 	}
@@ -439,7 +436,7 @@ public class PlatformerController : MonoBehaviour
 						animation.Play("shoot");
 						if (MainMenuScript.playSound == true && canControl == true)
 							AudioSource.PlayClipAtPoint(throwSound, transform.position, 2f);
-						Rigidbody paintBlobProj = (Rigidbody) Instantiate(paintBlob, new Vector3(transform.position.x, transform.position.y + 0.7f, 0), transform.rotation);
+						Instantiate(paintBlob, new Vector3(transform.position.x, transform.position.y + 0.7f, 0), transform.rotation);
 						lastThrowTime = Time.time;
 					}
 							
@@ -597,47 +594,41 @@ public class PlatformerController : MonoBehaviour
 				//change colors of purple cubes
 				if (hit.gameObject.renderer.material.color.r > curColor.r) //change red
 				{
-					float c1 = hit.gameObject.renderer.material.color.r - colorShiftSpeed * Time.deltaTime ; //change the color over time
 					Color red = hit.gameObject.renderer.material.color;
-					red.r = c1;
+					red.r = hit.gameObject.renderer.material.color.r - colorShiftSpeed * Time.deltaTime; //change the color over time
 	
 					hit.gameObject.renderer.material.color = red;
 				}
 				else if(hit.gameObject.renderer.material.color.r < curColor.r) {
-					float c2 = hit.gameObject.renderer.material.color.r + colorShiftSpeed * Time.deltaTime ;
 					Color red = hit.gameObject.renderer.material.color;
-					red.r = c2;
+					red.r = hit.gameObject.renderer.material.color.r + colorShiftSpeed * Time.deltaTime;
 					hit.gameObject.renderer.material.color = red;
 				}
 				//change cube color to green
 				if (hit.gameObject.renderer.material.color.g > curColor.g)
 				{
-					float c1 = hit.gameObject.renderer.material.color.g - colorShiftSpeed * Time.deltaTime ;
 					Color green = hit.gameObject.renderer.material.color;
-					green.g = c1;
+					green.g = hit.gameObject.renderer.material.color.g - colorShiftSpeed * Time.deltaTime;
 		
 					hit.gameObject.renderer.material.color = green;
 				}
 				else if (hit.gameObject.renderer.material.color.g < curColor.g) {
-					float c1 = hit.gameObject.renderer.material.color.g + colorShiftSpeed * Time.deltaTime ;
 					Color green = hit.gameObject.renderer.material.color;
-					green.g = c1;
+					green.g = hit.gameObject.renderer.material.color.g + colorShiftSpeed * Time.deltaTime;
 		
 					hit.gameObject.renderer.material.color = green;
 				}
 				//change cube color to blue
 				if (hit.gameObject.renderer.material.color.b > curColor.b)
 				{
-					float c1 = hit.gameObject.renderer.material.color.b - colorShiftSpeed * Time.deltaTime ;
 					Color blue = hit.gameObject.renderer.material.color;
-					blue.b = c1;
+					blue.b = hit.gameObject.renderer.material.color.b - colorShiftSpeed * Time.deltaTime;
 		
 					hit.gameObject.renderer.material.color = blue;
 				}
 				else if (hit.gameObject.renderer.material.color.b < curColor.b) {
-					float c1 = hit.gameObject.renderer.material.color.b + colorShiftSpeed * Time.deltaTime ;
 					Color blue = hit.gameObject.renderer.material.color;
-					blue.b = c1;
+					blue.b = hit.gameObject.renderer.material.color.b + colorShiftSpeed * Time.deltaTime;
 		
 					hit.gameObject.renderer.material.color = blue;
 				}
@@ -660,47 +651,41 @@ public class PlatformerController : MonoBehaviour
 				//change cube colors
 				if (hit.gameObject.renderer.material.color.r > curColor.r) //change red
 				{
-					float c1 = hit.gameObject.renderer.material.color.r - colorShiftSpeed * Time.deltaTime ; //change the color over time
 					Color red = hit.gameObject.renderer.material.color;
-					red.r = c1;
+					red.r = hit.gameObject.renderer.material.color.r - colorShiftSpeed * Time.deltaTime; //change the color over time
 		
 					hit.gameObject.renderer.material.color = red;
 				}
 				else if(hit.gameObject.renderer.material.color.r < curColor.r) {
-					float c2 = hit.gameObject.renderer.material.color.r + colorShiftSpeed * Time.deltaTime ;
 					Color red = hit.gameObject.renderer.material.color;
-					red.r = c2;
+					red.r = hit.gameObject.renderer.material.color.r + colorShiftSpeed * Time.deltaTime;
 					hit.gameObject.renderer.material.color = red;
 				}
 				//change cube color to green
 				if (hit.gameObject.renderer.material.color.g > curColor.g)
 				{
-					float c1 = hit.gameObject.renderer.material.color.g - colorShiftSpeed * Time.deltaTime ;
 					Color green = hit.gameObject.renderer.material.color;
-					green.g = c1;
+					green.g = hit.gameObject.renderer.material.color.g - colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = green;
 				}
 				else if (hit.gameObject.renderer.material.color.g < curColor.g) {
-					float c1 = hit.gameObject.renderer.material.color.g + colorShiftSpeed * Time.deltaTime ;
 					Color green = hit.gameObject.renderer.material.color;
-					green.g = c1;
+					green.g = hit.gameObject.renderer.material.color.g + colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = green;
 				}
 				//change cube color to blue
 				if (hit.gameObject.renderer.material.color.b > curColor.b)
 				{
-					float c1 = hit.gameObject.renderer.material.color.b - colorShiftSpeed * Time.deltaTime ;
 					Color blue = hit.gameObject.renderer.material.color;
-					blue.b = c1;
+					blue.b = hit.gameObject.renderer.material.color.b - colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = blue;
 				}
 				else if (hit.gameObject.renderer.material.color.b < curColor.b) {
-					float c1 = hit.gameObject.renderer.material.color.b + colorShiftSpeed * Time.deltaTime ;
 					Color blue = hit.gameObject.renderer.material.color;
-					blue.b = c1;
+					blue.b = hit.gameObject.renderer.material.color.b + colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = blue;
 				}
@@ -721,47 +706,41 @@ public class PlatformerController : MonoBehaviour
 				//change cube colors
 				if (hit.gameObject.renderer.material.color.r > curColor.r) //change red
 				{
-					float c1 = hit.gameObject.renderer.material.color.r - colorShiftSpeed * Time.deltaTime ; //change the color over time
 					Color red = hit.gameObject.renderer.material.color;
-					red.r = c1;
+					red.r = hit.gameObject.renderer.material.color.r - colorShiftSpeed * Time.deltaTime; //change the color over time
 		
 					hit.gameObject.renderer.material.color = red;
 				}
 				else if(hit.gameObject.renderer.material.color.r < curColor.r) {
-					float c2 = hit.gameObject.renderer.material.color.r + colorShiftSpeed * Time.deltaTime ;
 					Color red = hit.gameObject.renderer.material.color;
-					red.r = c2;
+					red.r = hit.gameObject.renderer.material.color.r + colorShiftSpeed * Time.deltaTime;
 					hit.gameObject.renderer.material.color = red;
 				}
 				//change cube color to green
 				if (hit.gameObject.renderer.material.color.g > curColor.g)
 				{
-					float c1 = hit.gameObject.renderer.material.color.g - colorShiftSpeed * Time.deltaTime ;
 					Color green = hit.gameObject.renderer.material.color;
-					green.g = c1;
+					green.g = hit.gameObject.renderer.material.color.g - colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = green;
 				}
 				else if (hit.gameObject.renderer.material.color.g < curColor.g) {
-					float c1 = hit.gameObject.renderer.material.color.g + colorShiftSpeed * Time.deltaTime ;
 					Color green = hit.gameObject.renderer.material.color;
-					green.g = c1;
+					green.g = hit.gameObject.renderer.material.color.g + colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = green;
 				}
 				//change cube color to blue
 				if (hit.gameObject.renderer.material.color.b > curColor.b)
 				{
-					float c1 = hit.gameObject.renderer.material.color.b - colorShiftSpeed * Time.deltaTime ;
 					Color blue = hit.gameObject.renderer.material.color;
-					blue.b = c1;
+					blue.b = hit.gameObject.renderer.material.color.b - colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = blue;
 				}
 				else if (hit.gameObject.renderer.material.color.b < curColor.b) {
-					float c1 = hit.gameObject.renderer.material.color.b + colorShiftSpeed * Time.deltaTime ;
 					Color blue = hit.gameObject.renderer.material.color;
-					blue.b = c1;
+					blue.b = hit.gameObject.renderer.material.color.b + colorShiftSpeed * Time.deltaTime;
 			
 					hit.gameObject.renderer.material.color = blue;
 				}

@@ -36,8 +36,7 @@ public class Screen : MonoBehaviour
 		// The quad takes the camera's x and y but a fixed depth of 1.25.
 		position.z = 1.25f;
 		base.gameObject.transform.position = position;
-		Mesh mesh;
-		this.mesh = (mesh = ((MeshFilter)base.GetComponent(typeof(MeshFilter))).mesh);
+		this.mesh = ((MeshFilter)base.GetComponent(typeof(MeshFilter))).mesh;
 		mesh.Clear();
 		float width = Camera.mainCamera.pixelWidth;
 		float height = Camera.mainCamera.pixelHeight;

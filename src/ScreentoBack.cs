@@ -22,14 +22,11 @@ public class ScreentoBack : MonoBehaviour {
     public virtual void Awake () {
         pixW = (int)Camera.mainCamera.pixelWidth;
         pixH = (int)Camera.mainCamera.pixelHeight;
-        Vector3 start = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0));
-        int startX = 0;
         Vector3 bgPos = bgGui.transform.position;
-        bgPos.x = startX;
+        bgPos.x = 0;
         bgGui.transform.position = bgPos;
-        int startY = 0;
         bgPos = bgGui.transform.position;
-        bgPos.y = startY;
+        bgPos.y = 0;
         bgGui.transform.position = bgPos;
         bgGui.pixelInset = new Rect(0, 0, pixW, pixH);
         player = GameObject.FindGameObjectWithTag ("Player");

@@ -32,24 +32,23 @@ public class TriTrailSpawner : MonoBehaviour
 			UnityEngine.Object.Instantiate(this.trail, position, Quaternion.identity);
 			// The color is written to the trail template after the copy is made, so it only
 			// affects copies created later.
-			int num = this.switchColor;
-			if (num == 0)
+			if (this.switchColor == 0)
 			{
 				this.trail.renderer.material.color = Color.blue;
 			}
-			else if (num == 1)
+			else if (this.switchColor == 1)
 			{
 				this.trail.renderer.material.color = Color.red;
 			}
-			else if (num == 2)
+			else if (this.switchColor == 2)
 			{
 				this.trail.renderer.material.color = Color.yellow;
 			}
-			else if (num == 3)
+			else if (this.switchColor == 3)
 			{
 				this.trail.renderer.material.color = Color.green;
 			}
-			else if (num == 4)
+			else if (this.switchColor == 4)
 			{
 				this.trail.renderer.material.color = Color.black;
 			}

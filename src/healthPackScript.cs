@@ -6,17 +6,13 @@ public class healthPackScript : MonoBehaviour {
     public float healthAmount;
 	
     public virtual void Awake () {
-        GameObject go = gameObject;
-        Vector3 pos = transform.position;
     }
     
     public virtual void OnTriggerEnter (Collider other) {
         if (other.gameObject.tag == "Player Controller") {
-            Transform clone = null;
-			
             // On player contact, the explosion prefab spawns at the pack's position and rotation,
             // and then the pack is destroyed.
-            clone = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
             // Destroy takes effect at the end of the frame, so the tint and z shift only last
             // until then.
             renderer.material.color = Color.red;

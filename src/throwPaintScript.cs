@@ -104,23 +104,20 @@ public class throwPaintScript : MonoBehaviour
 			{
 				// Subtracts r scaled by frame time, so one overlapping frame at 60 fps removes
 				// about r/60.
-				float x = other.renderer.material.color.r - r * Time.deltaTime;
 				Color y = other.renderer.material.color;
-				y.r = x;
+				y.r = other.renderer.material.color.r - r * Time.deltaTime;
 				other.renderer.material.color = y;
 			}
 			if (!(other.renderer.material.color.g <= g))
 			{
-				float z = other.renderer.material.color.g - g * Time.deltaTime;
 				Color aa = other.renderer.material.color;
-				aa.g = z;
+				aa.g = other.renderer.material.color.g - g * Time.deltaTime;
 				other.renderer.material.color = aa;
 			}
 			if (!(other.renderer.material.color.b <= b))
 			{
-				float ab = other.renderer.material.color.b - b * Time.deltaTime;
 				Color ac = other.renderer.material.color;
-				ac.b = ab;
+				ac.b = other.renderer.material.color.b - b * Time.deltaTime;
 				other.renderer.material.color = ac;
 			}
 			// The blob bursts on the first stay frame, so the fade above applies for only one

@@ -52,25 +52,21 @@ public class xBoxAndKeyBoardText : MonoBehaviour
 			{
 				// The selected help text gets the smaller z and the other the larger; the two z
 				// values are swapped between branches.
-				float z = 40.02352f;
 				Vector3 position = xBoxControlsIns.transform.position;
-				position.z = z;
+				position.z = 40.02352f;
 				xBoxControlsIns.transform.position = position;
-				float z2 = 40.48661f;
 				Vector3 position2 = keyBoardControlsIns.transform.position;
-				position2.z = z2;
+				position2.z = 40.48661f;
 				keyBoardControlsIns.transform.position = position2;
 			}
 			if (MoveInstructionIconScript.playerIconPos.y == keyBoardControls.transform.position.y + MoveInstructionIconScript.menuIconOffsetY)
 			{
 				// Same two depths as above, reversed, so keyboard help takes the smaller z.
-				float z3 = 40.48661f;
 				Vector3 position3 = xBoxControlsIns.transform.position;
-				position3.z = z3;
+				position3.z = 40.48661f;
 				xBoxControlsIns.transform.position = position3;
-				float z4 = 40.02352f;
 				Vector3 position4 = keyBoardControlsIns.transform.position;
-				position4.z = z4;
+				position4.z = 40.02352f;
 				keyBoardControlsIns.transform.position = position4;
 			}
 			renderer.material.color = new Color(1, 0, 0);
