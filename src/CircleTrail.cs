@@ -124,12 +124,12 @@ public class CircleTrail : MonoBehaviour
 			// Pops until empty, so the list is reused from zero after P.
 			while (this.primPlane.length > 0)
 			{
-				object obj = this.primPlane.Pop();
-				if (!(obj is UnityEngine.Object))
+				object plane = this.primPlane.Pop();
+				if (!(plane is UnityEngine.Object))
 				{
-					obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
+					plane = RuntimeServices.Coerce(plane, typeof(UnityEngine.Object));
 				}
-				UnityEngine.Object.Destroy((UnityEngine.Object)obj);
+				UnityEngine.Object.Destroy((UnityEngine.Object)plane);
 			}
 		}
 	}

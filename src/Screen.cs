@@ -17,13 +17,13 @@ public class Screen : MonoBehaviour
 
 	private Mesh mesh;
 
-	private Vector3 aa;
+	private Vector3 bottomLeft;
 
-	private Vector3 ab;
+	private Vector3 bottomRight;
 
-	private Vector3 ac;
+	private Vector3 topLeft;
 
-	private Vector3 ad;
+	private Vector3 topRight;
 
 	private GameObject player;
 
@@ -40,33 +40,33 @@ public class Screen : MonoBehaviour
 		mesh.Clear();
 		float width = Camera.mainCamera.pixelWidth;
 		float height = Camera.mainCamera.pixelHeight;
-		Vector3 a = Camera.mainCamera.ScreenToWorldPoint(new Vector3(checked(Camera.mainCamera.pixelWidth - 1), checked(Camera.mainCamera.pixelHeight - 1), 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
-		float stepX = a.x / width;
-		float stepY = a.y / height;
+		Vector3 span = Camera.mainCamera.ScreenToWorldPoint(new Vector3(checked(Camera.mainCamera.pixelWidth - 1), checked(Camera.mainCamera.pixelHeight - 1), 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
+		float stepX = span.x / width;
+		float stepY = span.y / height;
 		stepX *= 1f;
 		stepY *= 1f;
 		// Each corner is pushed one step outward so the quad overlaps the screen edges rather than
 		// stopping on them.
-		this.aa = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
-		this.aa.x = this.aa.x - stepX;
-		this.aa.y = this.aa.y - stepY;
-		this.ab = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth, 0f, 0f));
-		this.ab.x = this.ab.x + stepX;
-		this.ab.y = this.ab.y - stepY;
-		this.ac = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, Camera.mainCamera.pixelHeight, 0f));
-		this.ac.x = this.ac.x - stepX;
-		this.ac.y = this.ac.y + stepY;
-		this.ad = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth, Camera.mainCamera.pixelHeight, 0f));
-		this.ad.x = this.ad.x + stepX;
-		this.ad.y = this.ad.y + stepY;
+		this.bottomLeft = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
+		this.bottomLeft.x = this.bottomLeft.x - stepX;
+		this.bottomLeft.y = this.bottomLeft.y - stepY;
+		this.bottomRight = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth, 0f, 0f));
+		this.bottomRight.x = this.bottomRight.x + stepX;
+		this.bottomRight.y = this.bottomRight.y - stepY;
+		this.topLeft = Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, Camera.mainCamera.pixelHeight, 0f));
+		this.topLeft.x = this.topLeft.x - stepX;
+		this.topLeft.y = this.topLeft.y + stepY;
+		this.topRight = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth, Camera.mainCamera.pixelHeight, 0f));
+		this.topRight.x = this.topRight.x + stepX;
+		this.topRight.y = this.topRight.y + stepY;
 		// The vertex order is bottom-right, bottom-left, top-left, top-right. The uv entries
 		// follow the same order.
 		mesh.vertices = new Vector3[]
 		{
-			this.ab,
-			this.aa,
-			this.ac,
-			this.ad
+			this.bottomRight,
+			this.bottomLeft,
+			this.topLeft,
+			this.topRight
 		};
 		mesh.uv = new Vector2[]
 		{

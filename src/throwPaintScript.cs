@@ -76,9 +76,9 @@ public class throwPaintScript : MonoBehaviour
 		Vector3 position = gameObject.transform.position;
 		position.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", gameObject.transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtToMove, Time.deltaTime)));
 		gameObject.transform.position = position;
-		Vector3 position2 = gameObject.transform.position;
-		position2.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", gameObject.transform.position.y, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtHeight, Time.deltaTime)));
-		gameObject.transform.position = position2;
+		position = gameObject.transform.position;
+		position.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", gameObject.transform.position.y, RuntimeServices.InvokeBinaryOperator("op_Multiply", amtHeight, Time.deltaTime)));
+		gameObject.transform.position = position;
 		// Gravity is added, not subtracted, so with the default 3 the vertical speed grows upward
 		// each frame unless gravity is set negative.
 		amtHeight = RuntimeServices.InvokeBinaryOperator("op_Addition", amtHeight, gravity * Time.deltaTime);
@@ -104,21 +104,21 @@ public class throwPaintScript : MonoBehaviour
 			{
 				// Subtracts r scaled by frame time, so one overlapping frame at 60 fps removes
 				// about r/60.
-				Color y = other.renderer.material.color;
-				y.r = other.renderer.material.color.r - r * Time.deltaTime;
-				other.renderer.material.color = y;
+				Color color = other.renderer.material.color;
+				color.r = other.renderer.material.color.r - r * Time.deltaTime;
+				other.renderer.material.color = color;
 			}
 			if (!(other.renderer.material.color.g <= g))
 			{
-				Color aa = other.renderer.material.color;
-				aa.g = other.renderer.material.color.g - g * Time.deltaTime;
-				other.renderer.material.color = aa;
+				Color color = other.renderer.material.color;
+				color.g = other.renderer.material.color.g - g * Time.deltaTime;
+				other.renderer.material.color = color;
 			}
 			if (!(other.renderer.material.color.b <= b))
 			{
-				Color ac = other.renderer.material.color;
-				ac.b = other.renderer.material.color.b - b * Time.deltaTime;
-				other.renderer.material.color = ac;
+				Color color = other.renderer.material.color;
+				color.b = other.renderer.material.color.b - b * Time.deltaTime;
+				other.renderer.material.color = color;
 			}
 			// The blob bursts on the first stay frame, so the fade above applies for only one
 			// frame per blob.
@@ -132,9 +132,9 @@ public class throwPaintScript : MonoBehaviour
 		int i = 0;
 		while (i < size)
 		{
-			GameObject obj = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
+			GameObject splat = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 			// Every splat is registered in the shared list so other scripts can find it.
-			PlatformerController.blobs.Add(obj);
+			PlatformerController.blobs.Add(splat);
 			i = checked(i + 1);
 		}
 	}

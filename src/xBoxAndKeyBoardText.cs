@@ -52,22 +52,22 @@ public class xBoxAndKeyBoardText : MonoBehaviour
 			{
 				// The selected help text gets the smaller z and the other the larger; the two z
 				// values are swapped between branches.
-				Vector3 position = xBoxControlsIns.transform.position;
-				position.z = 40.02352f;
-				xBoxControlsIns.transform.position = position;
-				Vector3 position2 = keyBoardControlsIns.transform.position;
-				position2.z = 40.48661f;
-				keyBoardControlsIns.transform.position = position2;
+				Vector3 xBoxPos = xBoxControlsIns.transform.position;
+				xBoxPos.z = 40.02352f;
+				xBoxControlsIns.transform.position = xBoxPos;
+				Vector3 keyBoardPos = keyBoardControlsIns.transform.position;
+				keyBoardPos.z = 40.48661f;
+				keyBoardControlsIns.transform.position = keyBoardPos;
 			}
 			if (MoveInstructionIconScript.playerIconPos.y == keyBoardControls.transform.position.y + MoveInstructionIconScript.menuIconOffsetY)
 			{
 				// Same two depths as above, reversed, so keyboard help takes the smaller z.
-				Vector3 position3 = xBoxControlsIns.transform.position;
-				position3.z = 40.48661f;
-				xBoxControlsIns.transform.position = position3;
-				Vector3 position4 = keyBoardControlsIns.transform.position;
-				position4.z = 40.02352f;
-				keyBoardControlsIns.transform.position = position4;
+				Vector3 xBoxPos = xBoxControlsIns.transform.position;
+				xBoxPos.z = 40.48661f;
+				xBoxControlsIns.transform.position = xBoxPos;
+				Vector3 keyBoardPos = keyBoardControlsIns.transform.position;
+				keyBoardPos.z = 40.02352f;
+				keyBoardControlsIns.transform.position = keyBoardPos;
 			}
 			renderer.material.color = new Color(1, 0, 0);
 		}
@@ -84,14 +84,14 @@ public class xBoxAndKeyBoardText : MonoBehaviour
 		{
 			// Splats start 4 above and 4 nearer than the header text, then shift by the stored
 			// per-frame offsets.
-			GameObject obj = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(xBoxAndKeyBoardCubeText.transform.position.x, xBoxAndKeyBoardCubeText.transform.position.y + 4, xBoxAndKeyBoardCubeText.transform.position.z - 4), Quaternion.identity);
-			Vector3 position = obj.transform.position;
-			position.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", obj.transform.position.x, amtToMove));
-			obj.transform.position = position;
-			Vector3 position2 = obj.transform.position;
-			position2.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", obj.transform.position.y, amtHeight));
-			obj.transform.position = position2;
-			obj.renderer.material.color = new Color(1, 0, 0);
+			GameObject splat = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(xBoxAndKeyBoardCubeText.transform.position.x, xBoxAndKeyBoardCubeText.transform.position.y + 4, xBoxAndKeyBoardCubeText.transform.position.z - 4), Quaternion.identity);
+			Vector3 position = splat.transform.position;
+			position.x = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", splat.transform.position.x, amtToMove));
+			splat.transform.position = position;
+			position = splat.transform.position;
+			position.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", splat.transform.position.y, amtHeight));
+			splat.transform.position = position;
+			splat.renderer.material.color = new Color(1, 0, 0);
 			i = checked(i + 1);
 		}
 	}
