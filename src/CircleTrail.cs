@@ -33,7 +33,7 @@ public class CircleTrail : MonoBehaviour
 			while (j < 16)
 			{
 				this.tex.SetPixel(i, j, new Color(0f, 1f, 0f));
-				j = checked(j + 1);
+				j++;
 			}
 		}
 		// Apply uploads the SetPixel edits. Without it the planes would not show the green fill.
@@ -52,7 +52,7 @@ public class CircleTrail : MonoBehaviour
 			// Each block re-reads the last element, which is the plane just pushed.
 			// PropagateValueTypeChanges writes the edited struct copy back through the chain, or
 			// the change is lost.
-			object plane = this.primPlane[checked(this.primPlane.length - 1)];
+			object plane = this.primPlane[this.primPlane.length - 1];
 			object planeRenderer = UnityRuntimeServices.GetProperty(plane, "renderer");
 			object planeMaterial = UnityRuntimeServices.GetProperty(planeRenderer, "material");
 			RuntimeServices.SetProperty(planeMaterial, "mainTexture", this.tex);
@@ -62,7 +62,7 @@ public class CircleTrail : MonoBehaviour
 				new UnityRuntimeServices.MemberValueTypeChange(plane, "renderer", planeRenderer)
 			});
 
-			plane = this.primPlane[checked(this.primPlane.length - 1)];
+			plane = this.primPlane[this.primPlane.length - 1];
 			object planeTransform = UnityRuntimeServices.GetProperty(plane, "transform");
 			object planeScale = UnityRuntimeServices.GetProperty(planeTransform, "localScale");
 			// The Plane primitive is 10 units wide at scale 1, so 0.025 gives a 0.25-unit square.
@@ -73,7 +73,7 @@ public class CircleTrail : MonoBehaviour
 				new UnityRuntimeServices.MemberValueTypeChange(plane, "transform", planeTransform)
 			});
 
-			plane = this.primPlane[checked(this.primPlane.length - 1)];
+			plane = this.primPlane[this.primPlane.length - 1];
 			planeTransform = UnityRuntimeServices.GetProperty(plane, "transform");
 			planeScale = UnityRuntimeServices.GetProperty(planeTransform, "localScale");
 			RuntimeServices.SetProperty(planeScale, "y", 0.01f);
@@ -83,7 +83,7 @@ public class CircleTrail : MonoBehaviour
 				new UnityRuntimeServices.MemberValueTypeChange(plane, "transform", planeTransform)
 			});
 
-			plane = this.primPlane[checked(this.primPlane.length - 1)];
+			plane = this.primPlane[this.primPlane.length - 1];
 			planeTransform = UnityRuntimeServices.GetProperty(plane, "transform");
 			planeScale = UnityRuntimeServices.GetProperty(planeTransform, "localScale");
 			RuntimeServices.SetProperty(planeScale, "z", 0.025f);
@@ -94,7 +94,7 @@ public class CircleTrail : MonoBehaviour
 			});
 
 			Vector3 playerPosition = this.player.transform.position;
-			plane = this.primPlane[checked(this.primPlane.length - 1)];
+			plane = this.primPlane[this.primPlane.length - 1];
 			planeTransform = UnityRuntimeServices.GetProperty(plane, "transform");
 			RuntimeServices.SetProperty(planeTransform, "position", playerPosition);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -103,12 +103,12 @@ public class CircleTrail : MonoBehaviour
 			});
 
 			// Rotating 270 degrees about X turns the plane's face from +Y to -Z.
-			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(this.primPlane[checked(this.primPlane.length - 1)], "transform"), "Rotate", new object[]
+			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(this.primPlane[this.primPlane.length - 1], "transform"), "Rotate", new object[]
 			{
 				new Vector3(270f, 0f, 0f)
 			}, typeof(MonoBehaviour));
 
-			plane = this.primPlane[checked(this.primPlane.length - 1)];
+			plane = this.primPlane[this.primPlane.length - 1];
 			planeTransform = UnityRuntimeServices.GetProperty(plane, "transform");
 			object planePosition = UnityRuntimeServices.GetProperty(planeTransform, "position");
 			// Applied after positioning, so every plane sits at depth 0.1 whatever the player's z.

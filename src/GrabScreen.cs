@@ -18,7 +18,7 @@ public class GrabScreen : MonoBehaviour
 		{
 			// The count is incremented before the name is built, so the first F9 press writes
 			// screenshot1.png. It restarts at 0 on every Awake.
-			this.screenshotCount = checked(this.screenshotCount + 1);
+			this.screenshotCount++;
 			Application.CaptureScreenshot(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Assets/Resources/screenshot", this.screenshotCount), ".png"));
 		}
 	}

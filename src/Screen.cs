@@ -40,7 +40,7 @@ public class Screen : MonoBehaviour
 		mesh.Clear();
 		float width = Camera.mainCamera.pixelWidth;
 		float height = Camera.mainCamera.pixelHeight;
-		Vector3 span = Camera.mainCamera.ScreenToWorldPoint(new Vector3(checked(Camera.mainCamera.pixelWidth - 1), checked(Camera.mainCamera.pixelHeight - 1), 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
+		Vector3 span = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Camera.mainCamera.pixelWidth - 1, Camera.mainCamera.pixelHeight - 1, 0f)) - Camera.mainCamera.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
 		float stepX = span.x / width;
 		float stepY = span.y / height;
 		stepX *= 1f;
@@ -115,7 +115,7 @@ public class Screen : MonoBehaviour
 		// A new texture is allocated on every call; the last capture's is destroyed.
 		if (this.texture != null)
 			UnityEngine.Object.Destroy(this.texture);
-		this.texture = new Texture2D(checked((int)width), checked((int)height), TextureFormat.ARGB32, false);
+		this.texture = new Texture2D((int)width, (int)height, TextureFormat.ARGB32, false);
 		this.texture.ReadPixels(new Rect(0f, 0f, width, height), 0, 0);
 		this.texture.anisoLevel = 9;
 		this.texture.filterMode = FilterMode.Point;

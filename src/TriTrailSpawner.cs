@@ -57,7 +57,7 @@ public class TriTrailSpawner : MonoBehaviour
 		if (this.player.transform.position.y < -5f)
 		{
 			// A float Range can return 5, which matches no case and keeps the current color.
-			this.switchColor = checked((int)Mathf.Floor(UnityEngine.Random.Range(0f, 5f)));
+			this.switchColor = (int)Mathf.Floor(UnityEngine.Random.Range(0f, 5f));
 		}
 		// Updated every frame, so movement is always compared against the previous frame.
 		this.oldPos.x = this.player.transform.position.x;

@@ -135,7 +135,7 @@ public class throwPaintScript : MonoBehaviour
 			GameObject splat = (GameObject)UnityEngine.Object.Instantiate(splatBlob, new Vector3(transform.position.x, transform.position.y, 0), Quaternion.identity);
 			// Every splat is registered in the shared list so other scripts can find it.
 			PlatformerController.blobs.Add(splat);
-			i = checked(i + 1);
+			i++;
 		}
 	}
 

@@ -92,7 +92,7 @@ public class xBoxAndKeyBoardText : MonoBehaviour
 			position.y = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", splat.transform.position.y, amtHeight));
 			splat.transform.position = position;
 			splat.renderer.material.color = new Color(1, 0, 0);
-			i = checked(i + 1);
+			i++;
 		}
 	}
 
