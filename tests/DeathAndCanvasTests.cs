@@ -3,7 +3,7 @@ using Xunit;
 
 public class DeathAndCanvasTests : SceneTest {
 	[Fact]
-	public void J14_DeathBurstsTheBlobsTakesTheScreenAndRespawns() {
+	public void DeathBurstsTheBlobsTakesTheScreenAndRespawns() {
 		GameObject gun = Make("Gun", 10, 2, typeof(machineGunBlock));
 		Get<machineGunBlock>(gun).spike = Host.Prefab("MachineSpike");
 		Get<machineGunBlock>(gun).spike.AddComponent<machineSpike>().prnt = gun;
@@ -56,7 +56,7 @@ public class DeathAndCanvasTests : SceneTest {
 	}
 
 	[Fact]
-	public void J18_TheCanvasCoversTheCameraAndTakesTheScreen() {
+	public void TheCanvasCoversTheCameraAndTakesTheScreen() {
 		GameObject camera = Tagged("MainCamera", 0, 0, typeof(Camera));
 		Get<Camera>(camera).pixelWidth = 640;
 		Get<Camera>(camera).pixelHeight = 480;

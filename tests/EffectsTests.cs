@@ -16,7 +16,7 @@ public class EffectsTests : SceneTest {
 	}
 
 	[Fact]
-	public void J13_ASplashIsDarkenedByItsTintFliesAndSticksToACubeItTints() {
+	public void ASplashIsDarkenedByItsTintFliesAndSticksToACubeItTints() {
 		Explodee.trailColor = new Color(1, 0, 0.5f);
 		GameObject prefab = Splash();
 		Get<Explodee>(prefab).tint = 0.2f;

@@ -18,7 +18,7 @@ public class HazardTests : SceneTest {
 	}
 
 	[Fact]
-	public void J15_ASpikeWaitsFliesResetsOnACubeAndFadesToWhite() {
+	public void ASpikeWaitsFliesResetsOnACubeAndFadesToWhite() {
 		ShootSpike spike = Shooter(Turned(0), 0.5f);
 		spike.renderer.material.color = new Color(0.5f, 1, 0.75f);
 		Host.Load();
@@ -123,7 +123,7 @@ public class HazardTests : SceneTest {
 	}
 
 	[Fact]
-	public void J16_ACollectableCountsBurstsAndHidesUntilTheNextLife() {
+	public void ACollectableCountsBurstsAndHidesUntilTheNextLife() {
 		GameObject pickup = Make("Collectable", 5, 1, typeof(collectibleExplosion));
 		Get<collectibleExplosion>(pickup).splatBlob = Paint("Splat");
 		Host.Load();

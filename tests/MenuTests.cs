@@ -41,7 +41,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J1_TheMainMenuCursorCyclesAndLoadsTheEntry() {
+	public void TheMainMenuCursorCyclesAndLoadsTheEntry() {
 		GameObject[] entries = MainMenu();
 		Host.Frame();
 		Lit(entries, 0, Green, White);
@@ -124,7 +124,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J2_OptionsStepsItsEntriesAndReturnOnSoundTurnsItOffAndOn() {
+	public void OptionsStepsItsEntriesAndReturnOnSoundTurnsItOffAndOn() {
 		GameObject[] entries = Options(out GameObject soundOn, out GameObject soundOff, out GameObject music);
 		Host.Frame();
 		Lit(entries, 0, Blue, White);
@@ -167,7 +167,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J3_InstructionsBringTheChosenHelpPageForward() {
+	public void InstructionsBringTheChosenHelpPageForward() {
 		MoveInstructionIconScript icon = Make("Icon", 0, 0, typeof(MoveInstructionIconScript)).GetComponent<MoveInstructionIconScript>();
 		GameObject main = Make("MainMenu", 0, 10, typeof(InGameMainMenuScript)), xbox = Make("Xbox", 0, 5, typeof(xBoxAndKeyBoardText));
 		GameObject keyboard = Make("Keyboard", 0, 2, typeof(xBoxAndKeyBoardText));
@@ -212,7 +212,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J4_CreditsToggleBetweenItsTwoStops() {
+	public void CreditsToggleBetweenItsTwoStops() {
 		moveCreditsIcon icon = Make("Icon", 0, 0, typeof(moveCreditsIcon)).GetComponent<moveCreditsIcon>();
 		GameObject main = Make("MainMenu", 0, 5, typeof(InGameMainMenuScript)), options = Make("Options", 0, 0, typeof(InGameOptionTextScript));
 		Get<InGameMainMenuScript>(main).mainMenuCubeText = icon.mainMenuText = main;
@@ -234,7 +234,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J5_LevelSelectButtonsAndPortalsLoadTheirLevels() {
+	public void LevelSelectButtonsAndPortalsLoadTheirLevels() {
 		GameObject select = Make("LevelSelect", 0, 0, typeof(LevelsScript), typeof(LevelTitleTextScript));
 		Collider player = Tagged("Player Controller", 0, 0, typeof(BoxCollider)).collider;
 		Collider other = Tagged("Cube", 0, 0, typeof(BoxCollider)).collider;
@@ -274,7 +274,7 @@ public class MenuTests : SceneTest {
 	[InlineData("Escape", 0)]
 	[InlineData("p", 1)]
 	[InlineData("Return", 2)]
-	public void J6_ThePauseMenuContinuesQuitsOrGoesToTheMainMenu(string pause, int choice) {
+	public void ThePauseMenuContinuesQuitsOrGoesToTheMainMenu(string pause, int choice) {
 		GameObject[] texts = Pause(out GameObject[] labels);
 		Assert.Equal(1000, labels[0].transform.position.x);
 		Key(pause);
@@ -340,7 +340,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J7_ReachingTheEndAddsTheLevelToTheGameAndTheWinScreenOffersTheNext() {
+	public void ReachingTheEndAddsTheLevelToTheGameAndTheWinScreenOffersTheNext() {
 		Make("End", 0, 0, typeof(BoxCollider), typeof(TouchEnd));
 		Host.Load();
 		MainMenuScript.levelTime = 12.75f;
@@ -397,7 +397,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J8_TheGameCompleteScreenCyclesItsEntriesAndShowsTheGamesTotals() {
+	public void TheGameCompleteScreenCyclesItsEntriesAndShowsTheGamesTotals() {
 		MoveCompleteLevelIcon icon = Make("Icon", 0, 0, typeof(MoveCompleteLevelIcon)).GetComponent<MoveCompleteLevelIcon>();
 		icon.playText = Make("Play", 0, 10);
 		icon.mainMenuText = Make("Menu", 0, 5);
@@ -426,7 +426,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void J9_TheLoseScreenGoesToTheMenuOrPlaysAgain() {
+	public void TheLoseScreenGoesToTheMenuOrPlaysAgain() {
 		Make("Lose", 0, 0, typeof(LoseScreenScript));
 		Host.Load();
 		Host.Click(20, 90);

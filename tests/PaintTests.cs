@@ -12,7 +12,7 @@ public class PaintTests : SceneTest {
 	}
 
 	[Fact]
-	public void J12_ArrowKeysThrowPaintThatBurstsOnACube() {
+	public void ArrowKeysThrowPaintThatBurstsOnACube() {
 		PlatformerController player = Thrower();
 		Host.Hold("RightArrow");
 		Host.Run(1);
@@ -83,7 +83,7 @@ public class PaintTests : SceneTest {
 	}
 
 	[Fact]
-	public void J17_F9WritesNumberedScreenshots() {
+	public void F9WritesNumberedScreenshots() {
 		foreach (string old in new[] { "Assets/Resources/screenshot1.png", "Assets/Resources/screenshot2.png" })
 			File.Delete(old);
 		Make("Grabber", 0, 0, typeof(GrabScreen));

@@ -3,7 +3,7 @@ using Xunit;
 
 public class PlayerTests : SceneTest {
 	[Fact]
-	public void J10_TheSpawnedPlayerGrowsRunsAndJumps() {
+	public void TheSpawnedPlayerGrowsRunsAndJumps() {
 		GameObject music = Make("Music", 0, 0, typeof(AudioSource), typeof(LevelsSoundScript));
 		MainMenuScript.levelDeathCount = 4;
 		PlatformerController player = Level(spawnX: 2);
@@ -168,7 +168,7 @@ public class PlayerTests : SceneTest {
 	[InlineData(0, -1, 0, 1)] // landing on it
 	[InlineData(0, 1, 0, -1)] // a ceiling hit
 	[InlineData(1, 0, -1, 0)] // sliding down its side
-	public void J11_TouchingACubeShiftsItsColourTowardThePlayers(float moveX, float moveY, float normalX, float normalY) {
+	public void TouchingACubeShiftsItsColourTowardThePlayers(float moveX, float moveY, float normalX, float normalY) {
 		PlatformerController player = Level();
 		GameObject cube = Tagged("Cube", 3, 0);
 		cube.renderer.material.color = new Color(0.5f, 0.5f, 0.5f);
