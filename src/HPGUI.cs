@@ -43,8 +43,8 @@ public class HPGUI : MonoBehaviour
         {
         	 GUI.skin = gSkin;
         	
-        	GUIStyle backdrop1 = new GUIStyle();
-        	backdrop1.normal.background = backdrop;
+        	GUIStyle backdropStyle = new GUIStyle();
+        	backdropStyle.normal.background = backdrop;
         	
 
 
@@ -55,7 +55,7 @@ public class HPGUI : MonoBehaviour
           {
       	   // The backdrop is twice the screen height wide and as tall as the screen, with x offset
       	   // (width minus 2·height)·0.75; on 1920x1080 this gives x = -180, width 2160.
-      	   GUI.Label(new Rect( (UnityEngine.Screen.width - UnityEngine.Screen.height*2) * 0.75F , 0, UnityEngine.Screen.height * 2, UnityEngine.Screen.height ),"",backdrop1);
+      	   GUI.Label(new Rect( (UnityEngine.Screen.width - UnityEngine.Screen.height*2) * 0.75F , 0, UnityEngine.Screen.height * 2, UnityEngine.Screen.height ),"",backdropStyle);
           
           }
         

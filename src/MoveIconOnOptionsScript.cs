@@ -64,9 +64,8 @@ public class MoveIconOnOptionsScript : MonoBehaviour {
 			}
 		}
 
-		// Moves forward on s, d, stick down or stick right. The negated test is true when
-		// Horizontal is above 0.9.
-		if (Input.GetKeyDown("s") || Input.GetKeyDown("d") || Input.GetAxisRaw("Vertical") < -0.9f || !(Input.GetAxisRaw("Horizontal") <= 0.9f)) {
+		// Moves forward on s, d, stick down or stick right.
+		if (Input.GetKeyDown("s") || Input.GetKeyDown("d") || Input.GetAxisRaw("Vertical") < -0.9f || Input.GetAxisRaw("Horizontal") > 0.9f) {
 
 			// The return leaves Update entirely, so the backward block is also skipped for this
 			// frame.
@@ -133,7 +132,7 @@ public class MoveIconOnOptionsScript : MonoBehaviour {
 
 		// Moves backward on w, a, stick up or stick left. This block runs after the forward block
 		// and shares its lastInputTime, so the two cannot both step in one frame.
-		if (Input.GetKeyDown("w") || Input.GetKeyDown("a") || Input.GetAxisRaw("Vertical") > 0.9f || !(Input.GetAxisRaw("Horizontal") >= -0.9f)) {
+		if (Input.GetKeyDown("w") || Input.GetKeyDown("a") || Input.GetAxisRaw("Vertical") > 0.9f || Input.GetAxisRaw("Horizontal") < -0.9f) {
 
 			if (Time.time < lastInputTime + inputSeparator){
 			

@@ -788,7 +788,7 @@ public class PlatformerController : MonoBehaviour
 	
 	public virtual bool IsTouchingCeiling () {
 		// CollisionFlags is a bit mask, so this tests the CollidedAbove bit from the last Move.
-		return ((int)movement.collisionFlags & (int)CollisionFlags.CollidedAbove) != 0; //if it hits the ceiling
+		return (movement.collisionFlags & CollisionFlags.CollidedAbove) != 0; //if it hits the ceiling
 	}	
 	
 	public virtual Vector3 GetDirection () {

@@ -100,7 +100,7 @@ public class throwPaintScript : MonoBehaviour
 			float r = subColor.r * 0.5f;
 			float g = subColor.g * 0.5f;
 			float b = subColor.b * 0.5f;
-			if (!(other.renderer.material.color.r <= r))
+			if (other.renderer.material.color.r > r)
 			{
 				// Subtracts r scaled by frame time, so one overlapping frame at 60 fps removes
 				// about r/60.
@@ -108,13 +108,13 @@ public class throwPaintScript : MonoBehaviour
 				color.r = other.renderer.material.color.r - r * Time.deltaTime;
 				other.renderer.material.color = color;
 			}
-			if (!(other.renderer.material.color.g <= g))
+			if (other.renderer.material.color.g > g)
 			{
 				Color color = other.renderer.material.color;
 				color.g = other.renderer.material.color.g - g * Time.deltaTime;
 				other.renderer.material.color = color;
 			}
-			if (!(other.renderer.material.color.b <= b))
+			if (other.renderer.material.color.b > b)
 			{
 				Color color = other.renderer.material.color;
 				color.b = other.renderer.material.color.b - b * Time.deltaTime;
