@@ -33,7 +33,6 @@ namespace Boo.Lang.Runtime {
 
 		public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
 		public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-		public static string op_Addition(object lhs, string rhs) { return lhs + rhs; }
 
 		public static float UnboxSingle(object value) { return Convert.ToSingle(value); }
 
