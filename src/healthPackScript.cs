@@ -5,9 +5,6 @@ public class healthPackScript : MonoBehaviour {
     public Transform explosion;
     public float healthAmount;
 	
-    public virtual void Awake () {
-    }
-    
     public virtual void OnTriggerEnter (Collider other) {
         if (other.gameObject.tag == "Player Controller") {
             // On player contact, the explosion prefab spawns at the pack's position and rotation,
